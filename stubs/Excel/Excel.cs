@@ -26,7 +26,7 @@ namespace Microsoft.Office.Interop.Excel
     {
         private readonly Func<object[], T> get;
 
-        public IndexedProperty(Func<object[], T> get)
+        internal IndexedProperty(Func<object[], T> get)
         {
             this.get = get;
         }
@@ -241,7 +241,7 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Characters
     {
-        public Characters(Font font)
+        internal Characters(Font font)
         {
             this.Font = font;
         }
@@ -259,7 +259,7 @@ namespace Microsoft.Office.Interop.Excel
         private readonly int first;
         private readonly int count;
 
-        public Font(Range cell, int first, int count)
+        internal Font(Range cell, int first, int count)
         {
             this.cell = cell;
             this.first = first;
