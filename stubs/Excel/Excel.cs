@@ -300,7 +300,7 @@ namespace Microsoft.Office.Interop.Excel
 
         private bool whole
         {
-            get { return first == 0 && (long)first + count >= cell.names.Length; }
+            get { return first == 0 && count >= cell.names.Length; }
         }
 
         private void apply<T>(T[] each, T value)
