@@ -135,130 +135,135 @@ namespace Barcode
             }
 
             // Screen updating stays off for the whole loop so Excel does not redraw after every
-            // cell write. It is switched back on at the end.
+            // cell write. It is switched back on at the end, even when a cell fails.
             Globals.ThisAddIn.Application.ScreenUpdating = false;
             Globals.ThisAddIn.showHR = showHR.Checked;
 
             // Walks from the bottom-right cell to the top-left. With "right" or "below" output,
             // the target cell can be another source cell in the selection. Going in reverse means
             // that cell has already been read and encoded before it gets overwritten.
-            for (int row = range.Rows.Count; row > 0; row--)
+            try
             {
-                for (int col = range.Columns.Count; col > 0; col--)
+                for (int row = range.Rows.Count; row > 0; row--)
                 {
-                    Excel.Range cell = range.Cells[row, col];
-
-                    // Empty cells are skipped and produce no output and no error.
-                    if (cell.Value2 != null)
+                    for (int col = range.Columns.Count; col > 0; col--)
                     {
-                        Excel.Range cellOut = null;
-                        string error = null;
-                        bool hasError = false;
+                        Excel.Range cell = range.Cells[row, col];
 
-                        Excel.Worksheet ws = Globals.ThisAddIn.Application.ActiveSheet;
-
-                        string cellref = cell.Address[true, true,
-                                Excel.XlReferenceStyle.xlR1C1, Type.Missing, Type.Missing];
-
-                        try
+                        // Empty cells are skipped and produce no output and no error.
+                        if (cell.Value2 != null)
                         {
-                            // The absolute R1C1 address looks like "R3C2". Splitting on 'C' gives
-                            // ["R3", "2"], so the column is 2 and the row is 3 once the leading
-                            // 'R' is removed. Absolute references keep brackets out of the text,
-                            // and the int.Parse calls depend on that.
-                            string[] p = cellref.Split("C".ToCharArray());
-                            int positionX = int.Parse(p.GetValue(1).ToString());
-                            int positionY = int.Parse(p.GetValue(0).ToString().Substring(1));
+                            Excel.Range cellOut = null;
+                            string error = null;
+                            bool hasError = false;
 
-                            cellOut = ws.Cells[positionY, positionX];
+                            Excel.Worksheet ws = Globals.ThisAddIn.Application.ActiveSheet;
 
-                            // Position 0 (overwrite) keeps the source cell. Any other value also
-                            // falls back to the source cell.
-                            switch (Globals.ThisAddIn.position)
+                            string cellref = cell.Address[true, true,
+                                    Excel.XlReferenceStyle.xlR1C1, Type.Missing, Type.Missing];
+
+                            try
                             {
-                                case 1:
-                                    cellOut = ws.Cells.Item[positionY, positionX + 1];
-                                    break;
-                                case 2:
-                                    cellOut = ws.Cells.Item[positionY + 1, positionX];
-                                    break;
-                            }
-                        }
-                        catch (Exception ex)
-                        {
-                            hasError = true;
-                            error = ex.ToString();
-                        }
+                                // The absolute R1C1 address looks like "R3C2". Splitting on 'C' gives
+                                // ["R3", "2"], so the column is 2 and the row is 3 once the leading
+                                // 'R' is removed. Absolute references keep brackets out of the text,
+                                // and the int.Parse calls depend on that.
+                                string[] p = cellref.Split("C".ToCharArray());
+                                int positionX = int.Parse(p.GetValue(1).ToString());
+                                int positionY = int.Parse(p.GetValue(0).ToString().Substring(1));
 
-                        string final = "";
-                        string data = cell.Value2.ToString();
-                        // The EAN and UPC coders may replace final with their own human-readable
-                        // form. Every other symbology leaves it equal to the raw cell text. A null
-                        // return means the coder rejected the data.
-                        string chars = getCharacters(data, ref final);
+                                cellOut = ws.Cells[positionY, positionX];
 
-                        if (chars != null && !hasError)
-                        {
-                            // The fonts array is indexed in the same order as the listCodes
-                            // entries, so the two lists must be kept aligned. Demo mode lists only
-                            // Code 39, which is fonts[6].
-                            string font = Globals.ThisAddIn.demo ? fonts[6] : fonts[this.listCodes.SelectedIndex];
-
-                            cellOut.Value2 = chars;
-                            cellOut.Characters[0, chars.Length].Font.Name = font;
-                            cellOut.Characters[0, chars.Length].Font.Size = Int32.Parse(Globals.ThisAddIn.barSize);
-                            cellOut.Font.Color = System.Drawing.ColorTranslator.ToOle
-                                    (System.Drawing.Color.Black);
-                            cellOut.EntireColumn.AutoFit();
-
-                            if (Globals.ThisAddIn.showHR)
-                            {
-                                cellOut.Value2 = chars + "\n" + final;
-
-                                if (Globals.ThisAddIn.eval)
+                                // Position 0 (overwrite) keeps the source cell. Any other value also
+                                // falls back to the source cell.
+                                switch (Globals.ThisAddIn.position)
                                 {
-                                    cellOut.Value2 += "\n" + "D E M O";
+                                    case 1:
+                                        cellOut = ws.Cells.Item[positionY, positionX + 1];
+                                        break;
+                                    case 2:
+                                        cellOut = ws.Cells.Item[positionY + 1, positionX];
+                                        break;
                                 }
+                            }
+                            catch (Exception ex)
+                            {
+                                hasError = true;
+                                error = ex.ToString();
+                            }
 
-                                // Formatting starts at chars.Length + 1, so it covers the line
-                                // break and everything after it. The barcode font then applies
-                                // only to the first line.
-                                cellOut.Characters[chars.Length + 1].Font.Name = Globals.ThisAddIn.hrFont;
-                                cellOut.Characters[chars.Length + 1].Font.Size = Int32.Parse(Globals.ThisAddIn.hrSize);
-                                cellOut.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
-                            }
-                            else if (Globals.ThisAddIn.eval)
+                            string final = "";
+                            string data = cell.Value2.ToString();
+                            // The EAN and UPC coders may replace final with their own human-readable
+                            // form. Every other symbology leaves it equal to the raw cell text. A null
+                            // return means the coder rejected the data.
+                            string chars = getCharacters(data, ref final);
+
+                            if (chars != null && !hasError)
                             {
-                                cellOut.Value2 = chars + "\n" + "D E M O";
-                                cellOut.Characters[chars.Length + 1].Font.Name = Globals.ThisAddIn.hrFont;
-                                cellOut.Characters[chars.Length + 1].Font.Size = Int32.Parse(Globals.ThisAddIn.hrSize);
-                                cellOut.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
-                            }
-                        }
-                        else
-                        {
-                            // When chars is null, the cell is marked "ERROR" in a plain red font.
-                            // When the address could not be resolved, cellOut may be null, so the
-                            // problem is reported in a message box instead.
-                            if (hasError == false)
-                            {
-                                cellOut.Value2 = "ERROR";
-                                cellOut.Font.Color = ColorTranslator.ToOle(Color.Red);
-                                cellOut.Font.Size = 10;
-                                cellOut.Font.Name = "Tahoma";
+                                // The fonts array is indexed in the same order as the listCodes
+                                // entries, so the two lists must be kept aligned. Demo mode lists only
+                                // Code 39, which is fonts[6].
+                                string font = Globals.ThisAddIn.demo ? fonts[6] : fonts[this.listCodes.SelectedIndex];
+
+                                cellOut.Value2 = chars;
+                                cellOut.Characters[0, chars.Length].Font.Name = font;
+                                cellOut.Characters[0, chars.Length].Font.Size = Int32.Parse(Globals.ThisAddIn.barSize);
+                                cellOut.Font.Color = System.Drawing.ColorTranslator.ToOle
+                                        (System.Drawing.Color.Black);
                                 cellOut.EntireColumn.AutoFit();
+
+                                if (Globals.ThisAddIn.showHR)
+                                {
+                                    cellOut.Value2 = chars + "\n" + final;
+
+                                    if (Globals.ThisAddIn.eval)
+                                    {
+                                        cellOut.Value2 += "\n" + "D E M O";
+                                    }
+
+                                    // Formatting starts at chars.Length + 1, so it covers the line
+                                    // break and everything after it. The barcode font then applies
+                                    // only to the first line.
+                                    cellOut.Characters[chars.Length + 1].Font.Name = Globals.ThisAddIn.hrFont;
+                                    cellOut.Characters[chars.Length + 1].Font.Size = Int32.Parse(Globals.ThisAddIn.hrSize);
+                                    cellOut.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
+                                }
+                                else if (Globals.ThisAddIn.eval)
+                                {
+                                    cellOut.Value2 = chars + "\n" + "D E M O";
+                                    cellOut.Characters[chars.Length + 1].Font.Name = Globals.ThisAddIn.hrFont;
+                                    cellOut.Characters[chars.Length + 1].Font.Size = Int32.Parse(Globals.ThisAddIn.hrSize);
+                                    cellOut.HorizontalAlignment = Excel.XlHAlign.xlHAlignCenter;
+                                }
                             }
                             else
                             {
-                                MessageBox.Show("Internal error\n\nCell: " + cellref +
-                                                "\nError: " + error, "Dratara Barcode Add-In");
+                                // When chars is null, the cell is marked "ERROR" in a plain red font.
+                                // When the address could not be resolved, cellOut may be null, so the
+                                // problem is reported in a message box instead.
+                                if (hasError == false)
+                                {
+                                    cellOut.Value2 = "ERROR";
+                                    cellOut.Font.Color = ColorTranslator.ToOle(Color.Red);
+                                    cellOut.Font.Size = 10;
+                                    cellOut.Font.Name = "Tahoma";
+                                    cellOut.EntireColumn.AutoFit();
+                                }
+                                else
+                                {
+                                    MessageBox.Show("Internal error\n\nCell: " + cellref +
+                                                    "\nError: " + error, "Dratara Barcode Add-In");
+                                }
                             }
                         }
                     }
                 }
             }
-
-            Globals.ThisAddIn.Application.ScreenUpdating = true;
+            finally
+            {
+                Globals.ThisAddIn.Application.ScreenUpdating = true;
+            }
             Close();
         }
 

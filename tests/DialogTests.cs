@@ -87,6 +87,17 @@ namespace Barcode.Tests
             Assert.Equal("Tahoma", cell.Font.Name);
         }
 
+        // A saved size that no longer parses stops the run; Excel must not be left frozen.
+        [Fact]
+        public void screenUpdatingComesBackOnWhenACellFails()
+        {
+            addIn.barSize = "big";
+            select("CODE");
+            Assert.Throws<System.FormatException>(() => press(form => click(form, "ok")));
+
+            Assert.True(addIn.Application.ScreenUpdating);
+        }
+
         [Fact]
         public void humanReadableLineTakesTheChosenFontAndSize()
         {
