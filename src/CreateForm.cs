@@ -169,8 +169,8 @@ namespace Barcode
                                 // 'R' is removed. Absolute references keep brackets out of the text,
                                 // and the int.Parse calls depend on that.
                                 string[] p = cellref.Split("C".ToCharArray());
-                                int positionX = int.Parse(p.GetValue(1).ToString());
-                                int positionY = int.Parse(p.GetValue(0).ToString().Substring(1));
+                                int positionX = int.Parse(p[1]);
+                                int positionY = int.Parse(p[0].Substring(1));
 
                                 cellOut = ws.Cells[positionY, positionX];
 
