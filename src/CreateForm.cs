@@ -81,9 +81,8 @@ namespace Barcode
             // before the form is shown.
             listCodes_SelectedIndexChanged(null, null);
 
-            int pos = Globals.ThisAddIn.position;
             // An unrecognised saved position leaves all three radio buttons unchecked.
-            switch (pos)
+            switch (Globals.ThisAddIn.position)
             {
                 case 0:
                     this.posOver.Checked = true;
