@@ -208,8 +208,7 @@ namespace Barcode
                                 cellOut.Value2 = chars;
                                 cellOut.Characters[0, chars.Length].Font.Name = font;
                                 cellOut.Characters[0, chars.Length].Font.Size = Int32.Parse(Globals.ThisAddIn.barSize);
-                                cellOut.Font.Color = System.Drawing.ColorTranslator.ToOle
-                                        (System.Drawing.Color.Black);
+                                cellOut.Font.Color = ColorTranslator.ToOle(Color.Black);
                                 cellOut.EntireColumn.AutoFit();
 
                                 if (Globals.ThisAddIn.showHR)
